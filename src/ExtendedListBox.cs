@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace ReservationSystem
+{
+	public class ExtendedListBox : ListBox
+	{
+		public void SelectValue(object value)
+		{
+			for (int index = 0; index < this.Items.Count; index++)
+			{
+				if (((DataRowView)this.Items[index])[this.ValueMember].Equals(value))
+				{
+					this.SelectedIndex = index;
+					return;
+				}
+			}
+		}
+
+		public void SelectValues(object[] values)
+		{
+			// Earlier selections are cleared so only the given values end up selected.
+			this.SelectedIndices.Clear();
+			for (int index = 0; index < values.Length; index++)
+			{
+				// Each value selects at most its first matching item; values with no match are
+				// skipped.
+				for (int i = 0; i < this.Items.Count; i++) //foreach can't use when write
+				{
+					if (((DataRowView)this.Items[i])[this.ValueMember].Equals(values[index]))
+					{
+						this.SelectedIndices.Add(i);
+						break;
+					}
+				}
+			}
+		}
+
+		public string[] SelectedStrings()
+		{
+			List<string> lastdata = new List<string>();
+			foreach (DataRowView drv in this.SelectedItems)
+			{
+				// The value column must hold strings, or the cast throws.
+				lastdata.Add((string)drv[this.ValueMember]);
+			}
+			return lastdata.ToArray();
+		}
+	}
+}
