@@ -7,6 +7,18 @@ namespace ReservationSystem
 {
 	public class ExtendedListBox : ListBox
 	{
+		public override int SelectedIndex
+		{
+			get { return base.SelectedIndex; }
+			set
+			{
+				base.SelectedIndex = value;
+				// Clearing a bound list moves its current row to the first one, which selects that
+				// row again; the second clear finds the current row in place and leaves none.
+				if (value == -1) base.SelectedIndex = -1;
+			}
+		}
+
 		public void SelectValue(object value)
 		{
 			for (int index = 0; index < this.Items.Count; index++)
@@ -22,7 +34,7 @@ namespace ReservationSystem
 		public void SelectValues(object[] values)
 		{
 			// Earlier selections are cleared so only the given values end up selected.
-			this.SelectedIndices.Clear();
+			this.SelectedIndex = -1;
 			for (int index = 0; index < values.Length; index++)
 			{
 				// Each value selects at most its first matching item; values with no match are
