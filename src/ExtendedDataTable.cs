@@ -24,8 +24,8 @@ namespace ReservationSystem
 			{
 				// Existing rows keep their code: it is put at position 0, so value must hold the
 				// remaining columns in column order.
-				value.Insert(0, DefaultView[index]["code"]);
-				DefaultView[index].Row.ItemArray = value.ToArray();
+				value.Insert(0, RowAt(index)["code"]);
+				RowAt(index).ItemArray = value.ToArray();
 			}
 			else
 			{
@@ -36,6 +36,14 @@ namespace ReservationSystem
 				Rows.Add(NewRow());
 				Rows[Rows.Count - 1].ItemArray = value.ToArray();
 			}
+		}
+		
+		/// <summary>
+		/// The row that the edit screens mean by index: a position in the filtered DefaultView.
+		/// </summary>
+		protected virtual DataRow RowAt(int index)
+		{
+			return DefaultView[index].Row;
 		}
 		
 		public String Values(String codes, String value)

@@ -108,9 +108,9 @@ namespace ReservationSystem
 				string code = (string)((ReserveList)this._list).StaffList.Rows[i]["code"];
 				string sname = ((ReserveList)this._list).StaffList.Values(code, "name");
 				// Pads to 14 Shift_JIS bytes so full-width characters take two columns. For
-				// example, a 3-character full-width name (6 bytes) gets 8 spaces. Names over 14
-				// bytes give a negative count, and the String constructor throws.
-				vals.Add(sname + new String(' ', 14 - enc.GetByteCount(sname)));
+				// example, a 3-character full-width name (6 bytes) gets 8 spaces. Longer names
+				// are shown in full with no padding.
+				vals.Add(sname + new String(' ', Math.Max(0, 14 - enc.GetByteCount(sname))));
 				this._list.DefaultView.RowFilter = (!date.Equals("") ? "date = '" + date + "'" : "") +
 					" and scode = '" + ((ReserveList)this._list).StaffList.Rows[i]["code"] + "'";
 				int count = 0, menuNum = 0, itemNum = 0;
@@ -118,10 +118,13 @@ namespace ReservationSystem
 				foreach (DataRowView row in this._list.DefaultView)
 				{
 					// Times are "HH:mm" strings, so both parse to the same day and the difference
-					// is the stay's length.
-					time += Convert.ToDateTime(row["edate"]) - Convert.ToDateTime(row["bdate"]);
-					menuNum += Convert.ToString(row["mcode"]).Split(',').Length;
-					itemNum += Convert.ToString(row["icode"]).Split(',').Length;
+					// is the stay's length. A leaving time of "00:00" is not entered yet and adds
+					// no time.
+					if (!row["edate"].Equals("00:00"))
+						time += Convert.ToDateTime(row["edate"]) - Convert.ToDateTime(row["bdate"]);
+					// An empty list of codes counts as none.
+					menuNum += Convert.ToString(row["mcode"]).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length;
+					itemNum += Convert.ToString(row["icode"]).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length;
 					count++;
 				}
 				// The rate is measured against an 8-hour day: 6 hours gives " 75.0%".

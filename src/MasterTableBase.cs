@@ -18,5 +18,13 @@ namespace ReservationSystem
 			DefaultView.RowFilter = "visible = '' or visible > '"
 			                         + DateTime.Now.ToShortDateString() + "'";
 		}
+		
+		/// <summary>
+		/// The master lists and their edit dialogs index Rows, hidden rows included.
+		/// </summary>
+		protected override System.Data.DataRow RowAt(int index)
+		{
+			return Rows[index];
+		}
 	}
 }

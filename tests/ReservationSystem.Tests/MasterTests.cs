@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,17 +8,20 @@ namespace ReservationSystem.Tests
 	public class MasterTests : UiTest
 	{
 		/// <summary>
-		/// Opens a master list from the main window, adds a row and edits it through the list's edit
-		/// dialog, and returns the list's rows.
+		/// Opens a master list from the main window, adds a row unless add is null, edits the
+		/// selected row through the list's edit dialog, and returns the list's rows.
 		/// </summary>
-		private string[] AddAndEdit<T>(string button, Action<T> add, Action<T> edit) where T : FormEditMasterBase
+		private string[] AddAndEdit<T>(string button, Action<T> add, Action<T> edit, ReserveList list = null) where T : FormEditMasterBase
 		{
-			FormReserve main = ShowMain(new ReserveList("1"));
+			FormReserve main = ShowMain(list ?? new ReserveList("1"));
 			string[] rows = null;
 			When<FormMasterBase>(m =>
 			{
-				When<T>(d => { add(d); Click(d, "btnUpdate"); });
-				Click(m, "btnNew");
+				if (add != null)
+				{
+					When<T>(d => { add(d); Click(d, "btnUpdate"); });
+					Click(m, "btnNew");
+				}
 				When<T>(d => { edit(d); Click(d, "btnUpdate"); });
 				Click(m, "btnEdit");
 				rows = Rows(m);
@@ -39,6 +43,19 @@ namespace ReservationSystem.Tests
 			}, d => Find(d, "txtName01").Text = "Jiro");
 
 			Assert.Equal(new[] { "001-0000|Sato Jiro|サトウ イチロウ|" }, rows);
+		}
+
+		[Fact]
+		public void EditAfterAHiddenRowWritesTheRowItRead()
+		{
+			ReserveList list = new ReserveList("1");
+			list.CustomerList.UpdateRow(-1, new ArrayList { "Sato Ichiro", "サトウ イチロウ", Today });
+			list.CustomerList.UpdateRow(-1, new ArrayList { "Suzuki Hanako", "スズキ ハナコ", "" });
+
+			string[] rows = AddAndEdit<FormEditCustomer>("btnCustomer", null,
+				d => Find(d, "txtName01").Text = "Jiro", list);
+
+			Assert.Equal(new[] { "001-0000|Sato Jiro|サトウ イチロウ|" + Today, "001-0001|Suzuki Hanako|スズキ ハナコ|" }, rows);
 		}
 
 		[Fact]

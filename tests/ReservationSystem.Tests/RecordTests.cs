@@ -1,3 +1,4 @@
+using System.Collections;
 using Xunit;
 
 namespace ReservationSystem.Tests
@@ -28,6 +29,36 @@ namespace ReservationSystem.Tests
 				"Tanaka Ken    |37.5%|  2人|  3個|  2個",
 				"Ito Yui       |12.5%|  1人|  1個|  1個"
 			}, Report(list));
+		}
+
+		[Fact]
+		public void EmptyServiceOrProductListsCountNone()
+		{
+			ReserveList list = Seed();
+			Book(list, "0", "10:00", "11:00", "0", "0,1", "");
+			Book(list, "1", "11:00", "12:00", "0", "", "0");
+
+			Assert.Equal("Tanaka Ken    |25.0%|  2人|  2個|  1個", Report(list)[0]);
+		}
+
+		[Fact]
+		public void BookingWithNoLeavingTimeAddsNoTime()
+		{
+			ReserveList list = Seed();
+			Book(list, "0", "10:00", "00:00", "0", "0", "0");
+			Book(list, "1", "13:00", "15:00", "0", "0", "0");
+
+			Assert.Equal("Tanaka Ken    |25.0%|  2人|  2個|  2個", Report(list)[0]);
+		}
+
+		[Fact]
+		public void NameOverFourteenBytesIsShownUnpadded()
+		{
+			ReserveList list = Seed();
+			list.StaffList.UpdateRow(0, new ArrayList { "Yamamoto Takeshi", "1", "" });
+			Book(list, "0", "10:00", "12:00", "0", "0", "0");
+
+			Assert.Equal("Yamamoto Takeshi|25.0%|  1人|  1個|  1個", Report(list)[0]);
 		}
 	}
 }

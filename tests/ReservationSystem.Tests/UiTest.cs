@@ -30,6 +30,16 @@ namespace ReservationSystem.Tests
 				File.Copy(file, Path.Combine(_dir, "data", Path.GetFileName(file)));
 			File.Copy(Path.Combine(shipped, "Settings.xml"), Path.Combine(_dir, "Settings.xml"));
 			Directory.SetCurrentDirectory(_dir);
+			Application.ThreadException += Failed;
+		}
+
+		/// <summary>
+		/// An error inside a window's events is kept for Click to throw, instead of the dialog
+		/// that would wait for a user.
+		/// </summary>
+		private void Failed(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			_error = _error ?? e.Exception;
 		}
 
 		public void Dispose()
@@ -38,6 +48,7 @@ namespace ReservationSystem.Tests
 			When<Form>(f => f.DialogResult = DialogResult.Yes, "MessageBoxForm");
 			foreach (IDisposable owned in _owned)
 				owned.Dispose();
+			Application.ThreadException -= Failed;
 			Directory.SetCurrentDirectory(_home);
 			Directory.Delete(_dir, true);
 		}
