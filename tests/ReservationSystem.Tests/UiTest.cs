@@ -44,8 +44,6 @@ namespace ReservationSystem.Tests
 
 		public void Dispose()
 		{
-			// Closing the main window asks before it saves; the scratch folder goes anyway.
-			When<Form>(f => f.DialogResult = DialogResult.Yes, "MessageBoxForm");
 			foreach (IDisposable owned in _owned)
 				owned.Dispose();
 			Application.ThreadException -= Failed;
