@@ -101,12 +101,13 @@ namespace ReservationSystem
 
 		/// <summary>
 		/// A disabled picker gets no mouse input, so a click over its bounds reaches the form
-		/// instead.
+		/// instead. The cursor is located in the form's coordinates, since Mono gives e.Location
+		/// in the disabled picker's own.
 		/// </summary>
 		private void FormReserveEdit_MouseDown(object sender, MouseEventArgs e)
 		{
 			// 退店時刻
-			if (!dtpOut.Enabled && dtpOut.Bounds.Contains(e.Location))
+			if (!dtpOut.Enabled && dtpOut.Bounds.Contains(PointToClient(MousePosition)))
 			{
 				// Starting from the arrival time keeps a first leaving value at or after arrival.
 				dtpOut.Value = dtpIn.Value;

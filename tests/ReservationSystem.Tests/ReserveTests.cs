@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +40,38 @@ namespace ReservationSystem.Tests
 			Click(main, "btnDel");
 			Assert.Empty(Rows(main));
 			Assert.Equal(0, list.Rows.Count);
+		}
+
+		[Fact]
+		public void RealClickOnTheDisabledLeavingTimeEnablesItAtTheArrivalTime()
+		{
+			ReserveList list = Seed();
+			FormReserve main = ShowMain(list);
+			bool enabled = false;
+			string shown = null;
+
+			When<FormEditReserve>(d =>
+			{
+				DateTimePicker dtpOut = (DateTimePicker)Find(d, "dtpOut");
+				((DateTimePicker)Find(d, "dtpIn")).Text = "10:00";
+				Application.DoEvents();
+				Point p = dtpOut.PointToScreen(new Point(dtpOut.Width / 2, dtpOut.Height / 2));
+				Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+				for (int i = 0; i < 100 && !dtpOut.Enabled; i++)
+				{
+					Thread.Sleep(20);
+					Application.DoEvents();
+				}
+				enabled = dtpOut.Enabled;
+				shown = dtpOut.Text;
+				dtpOut.Text = "11:30";
+				Click(d, "btnUpdate");
+			});
+			Click(main, "btnNew");
+
+			Assert.True(enabled);
+			Assert.Equal("10:00", shown);
+			Assert.Equal(new[] { "0001|Suzuki Hanako|10:00|11:30|Ito Yui||" }, Rows(main));
 		}
 
 		[Fact]
