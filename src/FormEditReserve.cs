@@ -80,9 +80,10 @@ namespace ReservationSystem
 			}
 			else
 			{
-				// With exactly one row that row is chosen; otherwise the second row is chosen.
-				cmbName.SelectedIndex = cmbName.Items.Count == 1 ? cmbName.Items.Count - 1 : 1;
-				cmbStaff.SelectedIndex = cmbStaff.Items.Count == 1 ? cmbStaff.Items.Count - 1 : 1;
+				// With exactly one row that row is chosen, an empty list chooses none; otherwise the
+				// second row is chosen.
+				cmbName.SelectedIndex = cmbName.Items.Count <= 1 ? cmbName.Items.Count - 1 : 1;
+				cmbStaff.SelectedIndex = cmbStaff.Items.Count <= 1 ? cmbStaff.Items.Count - 1 : 1;
 				lstMenu.SelectedIndex = -1;
 				lstItem.SelectedIndex = -1;
 				dtpDate.Value = ((FormReserveBase)owner).dtpDate.Value;

@@ -39,7 +39,7 @@ namespace ReservationSystem
 				txtName00.Text = ((string)_list.Rows[index]["name"]).Split(' ')[0];
 				if (((string)_list.Rows[index]["name"]).Split(' ').Length >= 2)
 				{
-					txtName01.Text = ((string)_list.Rows[index]["name"]).Replace(txtName00.Text + ' ', "");
+					txtName01.Text = ((string)_list.Rows[index]["name"]).Substring(txtName00.Text.Length + 1);
 				}
 				else
 				{

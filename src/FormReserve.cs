@@ -78,7 +78,7 @@ namespace ReservationSystem
 				if (!data2.Equals("")) data = "--- 技術 ---\r\n" + data2;
 				data2 = ((ReserveList)_list).ItemList.Values((string)((ReserveList)_list).DefaultView[i]["icode"], "name").Replace(",", "\r\n");
 				// A blank line goes between the sections only when both have content.
-				if (!data2.Equals("")) { if (!data.Equals("")) data += "\r\n"; data += "--- 商品 ---\r\n" + data2; }
+				if (!data2.Equals("")) { if (!data.Equals("")) data += "\r\n\r\n"; data += "--- 商品 ---\r\n" + data2; }
 			}
 			txtInfo.Text = data;
 		}

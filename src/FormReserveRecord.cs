@@ -103,16 +103,16 @@ namespace ReservationSystem
 			((ReserveList)this._list).StaffList.DefaultView.RowFilter =
 				!date.Equals("") ? "visible = '' or visible > '" + date + "'" : "";
 
-			for (int i = 0; i < ((ReserveList)this._list).StaffList.Rows.Count; i++)
+			for (int i = 0; i < ((ReserveList)this._list).StaffList.DefaultView.Count; i++)
 			{
-				string code = (string)((ReserveList)this._list).StaffList.Rows[i]["code"];
+				string code = (string)((ReserveList)this._list).StaffList.DefaultView[i]["code"];
 				string sname = ((ReserveList)this._list).StaffList.Values(code, "name");
 				// Pads to 14 Shift_JIS bytes so full-width characters take two columns. For
 				// example, a 3-character full-width name (6 bytes) gets 8 spaces. Longer names
 				// are shown in full with no padding.
 				vals.Add(sname + new String(' ', Math.Max(0, 14 - enc.GetByteCount(sname))));
 				this._list.DefaultView.RowFilter = (!date.Equals("") ? "date = '" + date + "'" : "") +
-					" and scode = '" + ((ReserveList)this._list).StaffList.Rows[i]["code"] + "'";
+					" and scode = '" + ((ReserveList)this._list).StaffList.DefaultView[i]["code"] + "'";
 				int count = 0, menuNum = 0, itemNum = 0;
 				TimeSpan time = new TimeSpan();
 				foreach (DataRowView row in this._list.DefaultView)

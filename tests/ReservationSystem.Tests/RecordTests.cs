@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using Xunit;
 
@@ -49,6 +50,15 @@ namespace ReservationSystem.Tests
 			Book(list, "1", "13:00", "15:00", "0", "0", "0");
 
 			Assert.Equal("Tanaka Ken    |25.0%|  2人|  2個|  2個", Report(list)[0]);
+		}
+
+		[Fact]
+		public void StaffHiddenBeforeTheDayIsLeftOut()
+		{
+			ReserveList list = Seed();
+			list.StaffList.UpdateRow(1, new ArrayList { "Ito Yui", "2", DateTime.Today.AddDays(-1).ToShortDateString() });
+
+			Assert.Equal(new[] { "Tanaka Ken    | 0.0%|  0人|  0個|  0個" }, Report(list));
 		}
 
 		[Fact]

@@ -25,7 +25,7 @@ namespace ReservationSystem.Tests
 			Click(main, "btnNew");
 			string bdate = (string)list.Rows[0]["bdate"];
 			Assert.Equal(new[] { "0001|Suzuki Hanako|" + bdate + "|00:00|Ito Yui|カ,染|剤" }, Rows(main));
-			Assert.Equal("--- 技術 ---\r\nカット\r\nカラー\r\n--- 商品 ---\r\nワックス", Find(main, "txtInfo").Text);
+			Assert.Equal("--- 技術 ---\r\nカット\r\nカラー\r\n\r\n--- 商品 ---\r\nワックス", Find(main, "txtInfo").Text);
 
 			When<FormEditReserve>(d =>
 			{
@@ -40,6 +40,16 @@ namespace ReservationSystem.Tests
 			Click(main, "btnDel");
 			Assert.Empty(Rows(main));
 			Assert.Equal(0, list.Rows.Count);
+		}
+
+		[Fact]
+		public void NewBookingOpensWithNoCustomersOrStaff()
+		{
+			FormReserve main = ShowMain(new ReserveList("1"));
+
+			When<FormEditReserve>(d => Click(d, "btnClose"));
+			Click(main, "btnNew");
+			Assert.Empty(Rows(main));
 		}
 
 		[Fact]
