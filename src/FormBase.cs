@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace ReservationSystem
 {
@@ -14,30 +13,9 @@ namespace ReservationSystem
         protected ExtendedDataTable _list;
         protected FormEditBase _frmEdit;
 
-        private HeadersDelegate headersHandler;
-        protected event HeadersDelegate _headers
-        {
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            add { headersHandler += value; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { headersHandler -= value; }
-        }
-        private ItemsDelegate itemsHandler;
-        protected event ItemsDelegate _items
-        {
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            add { itemsHandler += value; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { itemsHandler -= value; }
-        }
-        private Action afterUpdateListHandler;
-        protected event Action _afterUpdateList
-        {
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            add { afterUpdateListHandler += value; }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { afterUpdateListHandler -= value; }
-        }
+        protected event HeadersDelegate _headers;
+        protected event ItemsDelegate _items;
+        protected event Action _afterUpdateList;
 
         private System.ComponentModel.IContainer components;
         protected internal ExtendedListView ltvList;
@@ -69,7 +47,7 @@ namespace ReservationSystem
             if (DesignMode) return;
 
             // ListViewの列を追加
-            ltvList.Columns.AddRange(headersHandler().ToArray());
+            ltvList.Columns.AddRange(_headers().ToArray());
 
             UpdateList();
         }
@@ -89,8 +67,8 @@ namespace ReservationSystem
         /// </summary>
         public void UpdateList()
         {
-            ltvList.UpdateItems(new List<ListViewItem>(itemsHandler(GetDateString())));
-            if (afterUpdateListHandler != null) afterUpdateListHandler();
+            ltvList.UpdateItems(new List<ListViewItem>(_items(GetDateString())));
+            if (_afterUpdateList != null) _afterUpdateList();
         }
 
         protected void BtnNew_Click(object sender, EventArgs e)
