@@ -52,13 +52,13 @@ namespace ReservationSystem
 
 		public string[] SelectedStrings()
 		{
-			List<string> lastdata = new List<string>();
+			List<string> strings = new List<string>();
 			foreach (DataRowView drv in this.SelectedItems)
 			{
 				// The value column must hold strings, or the cast throws.
-				lastdata.Add((string)drv[this.ValueMember]);
+				strings.Add((string)drv[this.ValueMember]);
 			}
-			return lastdata.ToArray();
+			return strings.ToArray();
 		}
 	}
 }

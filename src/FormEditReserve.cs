@@ -33,7 +33,7 @@ namespace ReservationSystem
 		private System.Windows.Forms.DateTimePicker dtpDate;
 		private System.Windows.Forms.Label lblDate;
 		private ExtendedListBox lstItem;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label lblItem;
 
 		public FormEditReserve(ReserveList list) : base(list)
 		{
@@ -105,7 +105,7 @@ namespace ReservationSystem
 		/// instead. The cursor is located in the form's coordinates, since Mono gives e.Location
 		/// in the disabled picker's own.
 		/// </summary>
-		private void FormReserveEdit_MouseDown(object sender, MouseEventArgs e)
+		private void FormEditReserve_MouseDown(object sender, MouseEventArgs e)
 		{
 			// 退店時刻
 			if (!dtpOut.Enabled && dtpOut.Bounds.Contains(PointToClient(MousePosition)))
@@ -189,7 +189,7 @@ namespace ReservationSystem
 			this.dtpDate = new System.Windows.Forms.DateTimePicker();
 			this.lblDate = new System.Windows.Forms.Label();
 			this.lstItem = new ReservationSystem.ExtendedListBox();
-			this.label1 = new System.Windows.Forms.Label();
+			this.lblItem = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
 			// btnClose
@@ -331,14 +331,14 @@ namespace ReservationSystem
 			this.lstItem.Size = new System.Drawing.Size(192, 124);
 			this.lstItem.TabIndex = 1000;
 			// 
-			// label1
+			// lblItem
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(8, 280);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(47, 15);
-			this.label1.TabIndex = 1001;
-			this.label1.Text = "商品:";
+			this.lblItem.AutoSize = true;
+			this.lblItem.Location = new System.Drawing.Point(8, 280);
+			this.lblItem.Name = "lblItem";
+			this.lblItem.Size = new System.Drawing.Size(47, 15);
+			this.lblItem.TabIndex = 1001;
+			this.lblItem.Text = "商品:";
 			// 
 			// FormEditReserve
 			// 
@@ -346,7 +346,7 @@ namespace ReservationSystem
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(262, 470);
 			this.Controls.Add(this.lstItem);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.lblItem);
 			this.Controls.Add(this.dtpDate);
 			this.Controls.Add(this.lstMenu);
 			this.Controls.Add(this.lblOut);
@@ -360,7 +360,7 @@ namespace ReservationSystem
 			this.Controls.Add(this.lblDate);
 			this.Controls.Add(this.lblName);
 			this.Name = "FormEditReserve";
-			this.MouseDown += new MouseEventHandler(this.FormReserveEdit_MouseDown);
+			this.MouseDown += new MouseEventHandler(this.FormEditReserve_MouseDown);
 			this.Controls.SetChildIndex(this.lblName, 0);
 			this.Controls.SetChildIndex(this.lblDate, 0);
 			this.Controls.SetChildIndex(this.lblIn, 0);
@@ -375,7 +375,7 @@ namespace ReservationSystem
 			this.Controls.SetChildIndex(this.lstMenu, 0);
 			this.Controls.SetChildIndex(this.btnClose, 0);
 			this.Controls.SetChildIndex(this.dtpDate, 0);
-			this.Controls.SetChildIndex(this.label1, 0);
+			this.Controls.SetChildIndex(this.lblItem, 0);
 			this.Controls.SetChildIndex(this.lstItem, 0);
 			this.ResumeLayout(false);
 			this.PerformLayout();

@@ -99,7 +99,7 @@ namespace ReservationSystem
 			ArrayList vals = new ArrayList();
 			// This is an iterator, so the filter restore at the end runs only after the caller has
 			// read every item.
-			string RowFilter = this._list.DefaultView.RowFilter;
+			string rowFilter = this._list.DefaultView.RowFilter;
 			((ReserveList)this._list).StaffList.DefaultView.RowFilter =
 				!date.Equals("") ? "visible = '' or visible > '" + date + "'" : "";
 
@@ -138,7 +138,7 @@ namespace ReservationSystem
 				vals.Clear();
 			}
 
-			this._list.DefaultView.RowFilter = RowFilter;
+			this._list.DefaultView.RowFilter = rowFilter;
 		}
 
 		private void DtpDate_ValueChanged(object sender, EventArgs e)
