@@ -145,7 +145,7 @@ namespace ReservationSystem
 				new ArrayList( new String[]{ txtName.Text, string.Join( ",", lstGroup.SelectedStrings()),
 					!chkVisible.Checked ? dtpVisible.Value.ToShortDateString() : ""}));
 			((FormBase)Owner).UpdateList();
-			((FormBase)((FormBase)Owner).Owner).UpdateList();
+			((FormBase)Owner.Owner).UpdateList();
 		}
 
 	}

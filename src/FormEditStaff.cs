@@ -77,7 +77,7 @@ namespace ReservationSystem
 			_list.UpdateRow(_index, vals);
 			
 			((FormBase)Owner).UpdateList();
-			((FormBase)((FormBase)Owner).Owner).UpdateList();
+			((FormBase)Owner.Owner).UpdateList();
 		}
 
 		// 後処理。

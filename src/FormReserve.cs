@@ -74,9 +74,9 @@ namespace ReservationSystem
 				// list shows the view's rows in order.
 				int i = this.ltvList.SelectedIndices[0];
 				// Comma-separated names are put one per line in the detail box.
-				string data2 = ((ReserveList)_list).MenuList.Values((string)((ReserveList)_list).DefaultView[i]["mcode"], "name").Replace(",", "\r\n");
+				string data2 = ((ReserveList)_list).MenuList.Values((string)_list.DefaultView[i]["mcode"], "name").Replace(",", "\r\n");
 				if (!data2.Equals("")) data = "--- 技術 ---\r\n" + data2;
-				data2 = ((ReserveList)_list).ItemList.Values((string)((ReserveList)_list).DefaultView[i]["icode"], "name").Replace(",", "\r\n");
+				data2 = ((ReserveList)_list).ItemList.Values((string)_list.DefaultView[i]["icode"], "name").Replace(",", "\r\n");
 				// A blank line goes between the sections only when both have content.
 				if (!data2.Equals("")) { if (!data.Equals("")) data += "\r\n\r\n"; data += "--- 商品 ---\r\n" + data2; }
 			}
@@ -100,7 +100,7 @@ namespace ReservationSystem
 			// nothing is saved then.
 			if (MessageBox.Show("アプリケーションを終了します。宜しいですか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes) //Yes
 			{
-				((ReserveList)_list).WriteXml();
+				_list.WriteXml();
 			}
 			else e.Cancel = true; //No
 		}
